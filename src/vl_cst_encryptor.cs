@@ -237,15 +237,14 @@ internal partial class c__vl_cst_encryptor : Sybase.PowerBuilder.PBNonVisualObje
         Sybase.PowerBuilder.PBInt mlen_encrypted = Sybase.PowerBuilder.PBInt.DefaultValue;
         Sybase.PowerBuilder.PBInt curr = Sybase.PowerBuilder.PBInt.DefaultValue;
         Sybase.PowerBuilder.PBInt delta = Sybase.PowerBuilder.PBInt.DefaultValue;
-        lds_return = this.is_raw;
         this.is_encrypted = thestr;
         j = 1;
         mlen_encrypted = ((Sybase.PowerBuilder.PBInt)(Sybase.PowerBuilder.PBSystemFunctions.Len(this.is_encrypted)));
         this.is_raw = @"";
         i = 1;
         while (((Sybase.PowerBuilder.PBLong)(i) <= (Sybase.PowerBuilder.PBLong)(mlen_encrypted))) {
-            curr = ((Sybase.PowerBuilder.PBInt)(Sybase.PowerBuilder.PBSystemFunctions.AscA(Sybase.PowerBuilder.PBSystemFunctions.Right(this.is_encrypted, (Sybase.PowerBuilder.PBSystemFunctions.Len(this.is_encrypted) - (Sybase.PowerBuilder.PBLong)(i) + 1)))));
-            delta = ((Sybase.PowerBuilder.PBInt)(Sybase.PowerBuilder.PBSystemFunctions.AscA(Sybase.PowerBuilder.PBSystemFunctions.Right(this.is_key, (Sybase.PowerBuilder.PBSystemFunctions.Len(this.is_key) - (Sybase.PowerBuilder.PBLong)(j) + 1)))));
+            curr = ((Sybase.PowerBuilder.PBInt)(Sybase.PowerBuilder.PBSystemFunctions.Asc(Sybase.PowerBuilder.PBSystemFunctions.Right(this.is_encrypted, (Sybase.PowerBuilder.PBSystemFunctions.Len(this.is_encrypted) - (Sybase.PowerBuilder.PBLong)(i) + 1)))));
+            delta = ((Sybase.PowerBuilder.PBInt)(Sybase.PowerBuilder.PBSystemFunctions.Asc(Sybase.PowerBuilder.PBSystemFunctions.Right(this.is_key, (Sybase.PowerBuilder.PBSystemFunctions.Len(this.is_key) - (Sybase.PowerBuilder.PBLong)(j) + 1)))));
             curr = ((Sybase.PowerBuilder.PBInt)((curr - delta)));
             lds_tmp = ((Sybase.PowerBuilder.PBString)(Sybase.PowerBuilder.PBSystemFunctions.Char(curr)));
             this.is_raw = ((Sybase.PowerBuilder.PBString)((this.is_raw + lds_tmp)));
@@ -255,6 +254,7 @@ internal partial class c__vl_cst_encryptor : Sybase.PowerBuilder.PBNonVisualObje
             }
             i = ((Sybase.PowerBuilder.PBInt)((i + 1)));
         }
+        lds_return = this.is_raw;
         return lds_return;
     }
     
@@ -426,7 +426,7 @@ internal partial class c__vl_cst_encryptor : Sybase.PowerBuilder.PBNonVisualObje
             lbb.AssignFrom(Sybase.PowerBuilder.PBSystemFunctions.BlobMid(lbb_ret, ((Sybase.PowerBuilder.PBULong)(i)), ((Sybase.PowerBuilder.PBULong)(1))));
             ii = ((Sybase.PowerBuilder.PBInt)(Sybase.PowerBuilder.PBSystemFunctions.AscA(Sybase.PowerBuilder.PBSystemFunctions.String(lbb.ToPBBlob(-1), Sybase.PowerBuilder.PBEncoding.ANSI))));
             ren = ((Sybase.PowerBuilder.PBInt)(Sybase.PowerBuilder.PBSystemFunctions.Mod(((Sybase.PowerBuilder.PBDouble)(ii)), ((Sybase.PowerBuilder.PBDouble)(16)))));
-            lulast = ((Sybase.PowerBuilder.PBInt)(((Sybase.PowerBuilder.PBDouble)(ii)) / ((Sybase.PowerBuilder.PBDouble)(16))));
+            lulast = ((Sybase.PowerBuilder.PBInt)(((Sybase.PowerBuilder.PBDouble)(ii - ren)) / ((Sybase.PowerBuilder.PBDouble)(16))));
             as_tmp = ((Sybase.PowerBuilder.PBString)(as_tmp + ((Sybase.PowerBuilder.PBString)((Sybase.PowerBuilder.PBChar)(ls_chars[(Sybase.PowerBuilder.PBLong)(lulast)]))) + ((Sybase.PowerBuilder.PBString)((Sybase.PowerBuilder.PBChar)(ls_chars[(Sybase.PowerBuilder.PBLong)(ren)])))));
             i = ((Sybase.PowerBuilder.PBInt)((i + 1)));
         }

@@ -20,8 +20,8 @@ public class SecurityTests
 	[Fact]
 	public void DesencriptaSenhaUndoesTheKeyMwaAlsoInASecondObjectOfTheSameSession()
 	{
-		// "A" under "M" gives code 142, which ANSI must give back as it is.
-		const string plain = "Abc-1~3";
+		// "A" under "M" gives code 142, and "é" under "W" code 320: both come back by their own code.
+		const string plain = "Abc-1~3é";
 		var encrypted = new string(plain.Select((c, i) => (char)(c + "MWA"[i % 3])).ToArray());
 		for (int i = 0; i < 2; i++)
 			using (var security = new n_assembly())

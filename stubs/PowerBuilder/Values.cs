@@ -49,7 +49,7 @@ namespace Sybase.PowerBuilder
 		public static implicit operator PBInt(int v) => new PBInt((short)v);
 		public static explicit operator PBInt(PBLong v) => new PBInt((short)v.Value);
 		public static explicit operator PBInt(PBUInt v) => new PBInt((short)v.Value);
-		public static explicit operator PBInt(PBDouble v) => new PBInt((short)v.Value); // drops the fraction
+		public static explicit operator PBInt(PBDouble v) => new PBInt((short)Math.Round(v.Value, MidpointRounding.AwayFromZero)); // rounds, as an assignment does
 		public static PBInt operator +(PBInt a, PBInt b) => a.Value + b.Value;
 		public static PBInt operator -(PBInt a, PBInt b) => a.Value - b.Value;
 	}
