@@ -352,7 +352,8 @@ internal partial class c__vl_cst_encryptor : Sybase.PowerBuilder.PBNonVisualObje
         Sybase.PowerBuilder.PBULong prov_rsa_full = ((Sybase.PowerBuilder.PBULong)(1));
         Sybase.PowerBuilder.PBULong prov_rsa_aes = ((Sybase.PowerBuilder.PBULong)(24));
         Sybase.PowerBuilder.PBULong hash_param = ((Sybase.PowerBuilder.PBULong)(2));
-        Sybase.PowerBuilder.PBULong hcryptprov = ((Sybase.PowerBuilder.PBULong)(4026531840));
+        Sybase.PowerBuilder.PBULong crypt_verifycontext = ((Sybase.PowerBuilder.PBULong)(4026531840));
+        Sybase.PowerBuilder.PBULong hcryptprov = Sybase.PowerBuilder.PBULong.DefaultValue;
         Sybase.PowerBuilder.PBULong hhash = Sybase.PowerBuilder.PBULong.DefaultValue;
         Sybase.PowerBuilder.PBULong error_code = Sybase.PowerBuilder.PBULong.DefaultValue;
         Sybase.PowerBuilder.PBString null_string = Sybase.PowerBuilder.PBString.DefaultValue;
@@ -393,14 +394,14 @@ internal partial class c__vl_cst_encryptor : Sybase.PowerBuilder.PBNonVisualObje
         lbb = new Sybase.PowerBuilder.PBBlob(1);
         null_string.SetNull();
         if ((al_algo == calg_sha2)) {
-            if ((this.cryptacquirecontexta(ref hcryptprov, ref null_string, ref null_string, prov_rsa_aes, hcryptprov) == Sybase.PowerBuilder.PBBoolean.False)) {
+            if ((this.cryptacquirecontexta(ref hcryptprov, ref null_string, ref null_string, prov_rsa_aes, crypt_verifycontext) == Sybase.PowerBuilder.PBBoolean.False)) {
                 error_code = ((Sybase.PowerBuilder.PBULong)(this.getlasterror()));
                 as_error = "acquire context failed " + Sybase.PowerBuilder.PBSystemFunctions.String(error_code);
                 return -1;
             }
         }
         else {
-            if ((this.cryptacquirecontexta(ref hcryptprov, ref null_string, ref null_string, prov_rsa_full, hcryptprov) == Sybase.PowerBuilder.PBBoolean.False)) {
+            if ((this.cryptacquirecontexta(ref hcryptprov, ref null_string, ref null_string, prov_rsa_full, crypt_verifycontext) == Sybase.PowerBuilder.PBBoolean.False)) {
                 error_code = ((Sybase.PowerBuilder.PBULong)(this.getlasterror()));
                 as_error = "acquire context failed " + Sybase.PowerBuilder.PBSystemFunctions.String(error_code);
                 return -1;
