@@ -13,14 +13,14 @@ partial class c__n_assembly : PBNonVisualObject
 		#region PowerScript code
 		c_PBString r_senha = PBString.DefaultValue;
 		c_PBString lc_raw = PBString.DefaultValue;
-		c_PBString lc_string = PBString.DefaultValue;
+		c_PBString lc_error = PBString.DefaultValue;
 		c__vl_cst_encryptor lnv_encryptor = null;
 
 		r_senha = p_ssenha;
 		lnv_encryptor = (c__vl_cst_encryptor)CreateInstance(typeof(c__vl_cst_encryptor));
 
 		lc_raw = p_slogin + r_senha;
-		lnv_encryptor.of_md5(lc_raw, ref r_senha, ref lc_string);
+		lnv_encryptor.of_md5(lc_raw, ref r_senha, ref lc_error);
 
 		Session.DestroyObject(lnv_encryptor);
 
